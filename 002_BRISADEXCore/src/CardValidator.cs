@@ -92,8 +92,7 @@ namespace BRISADEX.Core
         }
 
         /// <summary>
-        /// Luhn checksum over a 13 to 16 character number. A non-digit character makes Int32.Parse
-        /// throw, and Validate does not catch this.
+        /// Luhn checksum over a 13 to 16 character number. A non-digit character fails the check.
         /// </summary>
         private static Boolean IsValidCardNumber(string cardNumber, bool acceptVisa, bool acceptMasterCard, bool acceptAmex, bool acceptDiners)
         {
@@ -117,7 +116,11 @@ namespace BRISADEX.Core
                 cardNumberDigitOne = cardNumber.Substring(numberLength - x - 1, 1);
 
                 // convert to integer and multiply by the current weight
-                cardNumberDigit = Int32.Parse(cardNumberDigitOne) * multiplier;
+                if (!Int32.TryParse(cardNumberDigitOne, out cardNumberDigit))
+                {
+                    return false;
+                }
+                cardNumberDigit = cardNumberDigit * multiplier;
 
                 // If the product is 10 or more, add the sum of its digits to the total
                 if (cardNumberDigit >= 10)

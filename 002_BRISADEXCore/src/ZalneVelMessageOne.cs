@@ -63,5 +63,15 @@ namespace BRISADEX.Core
             get { return _acceptDiners; }
             set { _acceptDiners = value; }
         }
+
+        /// <summary>
+        /// The JSON reader runs no field initializers, so the defaults are set again here.
+        /// </summary>
+        [OnDeserializing]
+        private void SetDefaults(StreamingContext context)
+        {
+            _gatewayPassword = "";
+            _acceptVisa = _acceptMasterCard = _acceptAmex = _acceptDiners = true;
+        }
     }
 }
