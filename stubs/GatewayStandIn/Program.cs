@@ -30,10 +30,7 @@ namespace GatewayStandIn
 
         public StandInService(string clientsFile)
         {
-            _clients = File.ReadAllLines(clientsFile)
-                .Where(line => line.Trim() != "")
-                .Select(line => line.Split(','))
-                .ToArray();
+            _clients = File.ReadAllLines(clientsFile).Select(line => line.Split(',')).ToArray();
         }
 
         public int CheckCredentials(out string sResult, string sEmail, string sPassword, string sDBGUID)
@@ -52,18 +49,14 @@ namespace GatewayStandIn
             }
 
             string key = serviceID + "/" + card.GatewayReference;
-            lock (_cards)
+            if (!_cards.ContainsKey(key))
             {
-                if (!_cards.ContainsKey(key))
-                {
-                    _cards[key] = new List<Card>();
-                }
-                _cards[key].Add(card);
+                _cards[key] = new List<Card>();
             }
+            _cards[key].Add(card);
 
-            string number = card.CardNumber ?? "";
             Console.WriteLine("Card stored for {0}: {1} ending {2}, expires {3}/{4}",
-                key, card.CardHolder, number.Substring(Math.Max(0, number.Length - 4)), card.ExpiryMonth, card.ExpiryYear);
+                key, card.CardHolder, card.CardNumber.Substring(card.CardNumber.Length - 4), card.ExpiryMonth, card.ExpiryYear);
             return true;
         }
     }
