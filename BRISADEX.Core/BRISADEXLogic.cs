@@ -116,9 +116,7 @@ namespace BRISADEX.Core
         public bool CheckCredentials()
         {
             AdvancedGateway gateway = new AdvancedGateway();
-            int numberFound = 0;
-
-            numberFound = gateway.CheckCredentials(Username, Password, DBGUID);
+            int numberFound = gateway.CheckCredentials(Username, Password, DBGUID);
 
             // return true if there is a valid username/password and the dbguid matched:
             return (numberFound > 0);

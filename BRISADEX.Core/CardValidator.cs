@@ -148,8 +148,7 @@ namespace BRISADEX.Core
             }
 
             // For example 4111111111111111 sums to 30 and passes.
-            bool result = (digitSum % 10 == 0 ? true : false);
-            return result;
+            return digitSum % 10 == 0;
         }
 
         private static bool ValidateCardType(CardType cardType, bool acceptVisa, bool acceptMasterCard, bool acceptAmex, bool acceptDiners)
